@@ -4,7 +4,7 @@ using LogManUI2;
 static class Program
 {
     static void Main(string[] args) {
-        var form = new Form { Text = "LogManUI2" };
+        var form = new Form();
         var tree = new CustomTreeView { Dock = DockStyle.Fill, DrawMode = TreeViewDrawMode.OwnerDrawText };
         // One node per command-line argument.
         foreach (string name in args)

@@ -29,8 +29,7 @@ public class CustomTreeViewTests
         form.Controls.Add(tree);
         form.Show();
         tree.Refresh();
-        Assert.Contains("aTrue", tree.Drawn);
-        Assert.Contains("bTrue", tree.Drawn);
+        Assert.Contains("aTruebTrue", tree.Drawn);
         Assert.DoesNotContain("False", tree.Drawn);
     }
 
